@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Cones : MonoBehaviour {
+	
+	/// <summary>
+	/// Empty; the component holds no state or behaviour.
+	/// </summary>
+	public void Main () {
+	}
+}

@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class GMMain : MonoBehaviour
+{
+    [NonSerialized()]
+    public static int currentScore2;
+
+    [NonSerialized()]
+    public static int Score2;
+
+    [NonSerialized()]
+    public static int highScore2;
+
+    public string memoryName1;
+
+    public string memoryName2;
+
+    public GUIStyle customGuiStyle;
+
+    public GUIStyle customGuiStyle1;
+
+    public GUIStyle customGuiStyle2;
+
+    public float offsetY = 40;
+
+    public float sizeX = 100;
+
+    public float sizeY = 40;
+
+    public virtual void OnGUI()
+    {
+        // Reads the saved int under memoryName2 on every GUI event, and GetInt gives 0 if the key
+        // was never written. The rect is in fixed pixels.
+        GUI.Box(new Rect(450, 35, 250, 100), "Total Money =$ " + PlayerPrefs.GetInt(memoryName2), customGuiStyle1);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,166 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Main-menu overlay with play, options and quit, plus audio sub-menus and a field-of-view slider.
+/// </summary>
+[Serializable]
+public class Settings : MonoBehaviour
+{
+    public bool menu;
+    public bool options;
+    public bool sound;
+    public bool video;
+    public int sfxVol;
+    public int musicVol;
+    public int fieldOfView;
+    public Texture2D image;
+    public Texture2D image1;
+    public Texture2D image2;
+    public Texture2D image3;
+    public Texture2D loadpic;
+    public Texture redTex;
+    public Texture2D Audioimg;
+    public Texture2D Audiounmute;
+    public Texture2D Audiomute;
+    public Texture2D Videoimg;
+    public GUIStyle gStyle;
+    public GUIStyle ButtonGUI;
+    public Texture blueTex;
+    public GUIStyle customGuiStyle1;
+    public GUIStyle customGuiStyle2;
+    public GUIStyle Gstyle1;
+    public string memoryName;
+    public string memoryLevel;
+    public bool unmute;
+    public bool mute;
+    public bool loadimg;
+    public bool Button1;
+    public bool Button2;
+    public bool Button3;
+    public bool Box1;
+    public bool Box2;
+    public bool Box3;
+
+    public Settings()
+    {
+        menu = true;
+        sfxVol = 6;
+        musicVol = 6;
+        fieldOfView = 80;
+        unmute = true;
+        Button1 = true;
+        Button2 = true;
+        Button3 = true;
+        Box1 = true;
+        Box2 = true;
+        Box3 = true;
+    }
+
+    public virtual void Start()
+    {
+        // Gives gStyle buttons the blue texture as their normal background.
+        gStyle.normal.background = (Texture2D)blueTex;
+    }
+
+    public virtual void OnGUI()
+    {
+        // The loading picture stays until clicked.
+        if (loadimg)
+            if (GUI.Button(new Rect((float)250, (float)200, (float)300, (float)100), loadpic, gStyle))
+                loadimg = false;
+        if (menu)
+        {
+            // After play is pressed, every menu button is hidden so the load cannot start twice.
+            if (Button1)
+                if (GUI.Button(new Rect((float)50, (float)30, (float)300, (float)140), image, ButtonGUI))
+                {
+                    Application.LoadLevel("MainMenu1");
+                    Button1 = false;
+                    Button2 = false;
+                    Button3 = false;
+                    Box1 = false;
+                    Box2 = false;
+                    Box3 = false;
+                    loadimg = true;
+                }
+            if (Button2)
+                if (GUI.Button(new Rect((float)50, (float)130, (float)300, (float)140), image1, ButtonGUI))
+                {
+                    // Opening options also sets the global volume to 0.
+                    AudioListener.volume = (float)0;
+                    menu = false;
+                    options = true;
+                }
+            if (Button3)
+                if (GUI.Button(new Rect((float)50, (float)230, (float)300, (float)140), image2, ButtonGUI))
+                    Application.Quit();
+        }
+        if (options)
+        {
+            // Options, sound and menu flags are switched so only one panel draws at a time.
+            if (GUI.Button(new Rect((float)300, (float)100, (float)140, (float)50), Audioimg))
+            {
+                options = false;
+                sound = true;
+            }
+            // This button has no effect when pressed.
+            if (GUI.Button(new Rect((float)300, (float)155, (float)140, (float)50), Videoimg))
+            {
+            }
+            if (GUI.Button(new Rect((float)300, (float)220, (float)140, (float)50), "Back"))
+            {
+                options = false;
+                menu = true;
+            }
+        }
+        if (sound)
+        {
+            // unmute and mute are flipped together, so exactly one toggle button shows in the same
+            // place.
+            if (unmute)
+                if (GUI.Button(new Rect((float)360, (float)130, (float)200, (float)50), Audiounmute, gStyle))
+                {
+                    AudioListener.volume = (float)0;
+                    unmute = false;
+                    mute = true;
+                }
+            if (mute)
+                if (GUI.Button(new Rect((float)360, (float)130, (float)200, (float)50), Audiomute, gStyle))
+                {
+                    // The listener volume is set to 5 here.
+                    AudioListener.volume = (float)5;
+                    mute = false;
+                    unmute = true;
+                }
+            if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 40), (float)100, (float)30), "UnMute Music"))
+            {
+                AudioListener.volume = (float)5;
+                sound = false;
+                options = true;
+            }
+            if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 90), (float)100, (float)30), "Back"))
+            {
+                sound = false;
+                options = true;
+            }
+        }
+        GUILayout.EndVertical();
+        // The slider runs from 30 to 120 and is truncated to whole degrees; it draws every frame
+        // whatever panel is open.
+        fieldOfView = (int)GUI.HorizontalSlider(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 - 150), (float)100, (float)20), (float)fieldOfView, (float)30, (float)120);
+        GUI.Label(new Rect((float)(Screen.width / 2 - 50 + 110), (float)(Screen.height / 2 - 155), (float)100, (float)30), RuntimeServices.op_Addition("FOV: ", fieldOfView));
+        // This Back button draws every frame and overlaps the sound panel's Back at the same
+        // rectangle.
+        if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 90), (float)100, (float)30), "Back"))
+        {
+            video = false;
+            options = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
