@@ -146,8 +146,8 @@ public class CarControlScript : MonoBehaviour {
 	
 	public void FixedUpdate(){
 		Controle();
-		// HandBrake runs after Controle and always writes the rear brakeTorque, so its value is
-		// the one the physics step uses.
+		// HandBrake runs after Controle, so while it is held its brake torque is the one the
+		// physics step uses; released, Controle's coasting brake stands.
 		HandBrake();
 	
 	}
@@ -312,8 +312,6 @@ public class CarControlScript : MonoBehaviour {
 			else backLightObject.renderer.material = idleLightMaterial;
 			
 		}else{
-			WheelBR.brakeTorque = 0;
-			WheelBL.brakeTorque = 0;
 			// Releasing the handbrake restores the grip saved in SetValues.
 			SetSlip(myForwardFriction, mySidewayFriction);
 		}

@@ -16,9 +16,11 @@ public class Cone1 : MonoBehaviour {
 	
 	public void OnCollisionEnter (Collision other) {
 		if(other.gameObject.name == "Car")	
+		{
 		Loop1.active = false;
 		Loop2.active = true;
 		Collider2.active = true;
+		}
 		
 	}
 

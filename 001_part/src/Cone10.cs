@@ -16,9 +16,11 @@ public class Cone10 : MonoBehaviour {
 	
 	public void OnCollisionEnter (Collision other) {
 		if(other.gameObject.name == "Car")	
+		{
 		Loop10.active = false;
 		Loop11.active = true;
 		Collider11.active = true;
+		}
 		
 	}
 	public void Update () {

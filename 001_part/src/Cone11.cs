@@ -19,9 +19,11 @@ public class Cone11 : MonoBehaviour {
 	
 	public void OnCollisionEnter (Collision other) {
 		if(other.gameObject.name == "Car")	
+		{
 		Loop11.active = false;
 		Loop12.active = true;
 		Collider12.active = true;
+		}
 		
 	}
 	public void Update () {

@@ -16,9 +16,11 @@ public class Cone12 : MonoBehaviour {
 	
 	public void OnCollisionEnter (Collision other) {
 		if(other.gameObject.name == "Car")	
+		{
 		Loop12.active = false;
 		Loop13.active = true;
 		Collider13.active = true;
+		}
 		
 	}
 

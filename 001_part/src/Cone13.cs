@@ -16,9 +16,11 @@ public class Cone13 : MonoBehaviour {
 	
 	public void OnCollisionEnter (Collision other) {
 		if(other.gameObject.name == "Car")	
+		{
 		Loop13.active = false;
 		Loop14.active = true;
 		Collider14.active = true;
+		}
 		
 	}
 	public void Update () {

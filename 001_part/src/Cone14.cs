@@ -16,9 +16,11 @@ public class Cone14 : MonoBehaviour {
 	
 	public void OnCollisionEnter (Collision other) {
 		if(other.gameObject.name == "Car")	
+		{
 		Loop14.active = false;
 		Loop15.active = true;
 		Collider15.active = true;
+		}
 		
 	}
 	public void Update () {
