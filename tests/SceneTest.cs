@@ -30,5 +30,23 @@ public abstract class SceneTest
 		return thing;
 	}
 
+	// A left click at a point of the GUI (y from the top), then a frame that shows the outcome.
+	protected static void Press(float x, float y)
+	{
+		Input.Click(x, Screen.height - y);
+		Engine.Frames(2);
+	}
+
+	// The left button held at a point of the GUI for one frame.
+	protected static void Hold(float x, float y)
+	{
+		Input.mousePosition = new Vector3(x, Screen.height - y, 0);
+		Input.mouseHeld = true;
+		Engine.Frame();
+		Input.mouseHeld = false;
+	}
+
+	protected static Texture2D Picture(string name) => new Texture2D { name = name };
+
 	protected static string[] Texts() => GUI.drawn.Select(d => d.text ?? d.texture?.name).ToArray();
 }

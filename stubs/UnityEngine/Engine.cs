@@ -52,7 +52,7 @@ namespace UnityEngine
 			Camera camera = Camera.main;
 			if (camera != null && Physics.Raycast(camera.ScreenPointToRay(Input.mousePosition), out RaycastHit hit, float.PositiveInfinity))
 				Send(hit.collider.gameObject, "OnMouseOver");
-			GUI.drawn.Clear();
+			GUI.BeginFrame();
 			foreach (Component c in Running())
 			{
 				GUI.matrix = Matrix4x4.identity;

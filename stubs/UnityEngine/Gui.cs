@@ -31,16 +31,30 @@ namespace UnityEngine
 	{
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static readonly List<Drawn> drawn = new List<Drawn>();
+		static bool pressTaken;
 
 		public static void Box(Rect position, string text) => Draw("Box", position, text, null);
 		public static void Box(Rect position, string text, GUIStyle style) => Draw("Box", position, text, null);
 		public static void Label(Rect position, string text) => Draw("Label", position, text, null);
 		public static void DrawTexture(Rect position, Texture image) => Draw("Texture", position, null, image);
 
-		// True in the frame of a left press inside the button.
-		public static bool Button(Rect position, string text) => Draw("Button", position, text, null) && Input.GetMouseButtonDown(0);
-		public static bool Button(Rect position, Texture image) => Draw("Button", position, null, image) && Input.GetMouseButtonDown(0);
+		// True in the frame of a left press inside the button; the first button under it takes the press.
+		public static bool Button(Rect position, string text) => Take(Draw("Button", position, text, null));
+		public static bool Button(Rect position, Texture image) => Take(Draw("Button", position, null, image));
 		public static bool Button(Rect position, Texture image, GUIStyle style) => Button(position, image);
+
+		static bool Take(bool over)
+		{
+			if (!over || !Input.GetMouseButtonDown(0) || pressTaken)
+				return false;
+			return pressTaken = true;
+		}
+
+		internal static void BeginFrame()
+		{
+			drawn.Clear();
+			pressTaken = false;
+		}
 
 		// True while the left button is held inside it.
 		public static bool RepeatButton(Rect position, string text) => Draw("RepeatButton", position, text, null) && Input.held;
