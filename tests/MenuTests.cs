@@ -192,7 +192,7 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void HoveringAResetObjectZeroesTheScores()
 	{
-		new GameObject("Camera") { tag = "MainCamera" }.AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+		MainCamera();
 		GameObject reset = Thing("Reset");
 		reset.AddComponent<GMNew3>();
 		reset.AddComponent<GM5>();
@@ -200,8 +200,7 @@ public class MenuTests : SceneTest
 		GameMaster1.currentScore = GmNew5.currentScore2 = ScoreGM2.currentScore2 = 300;
 		Engine.Frame();
 		Assert.Equal(300, GameMaster1.currentScore);
-		Input.mousePosition = new Vector3(X, Y, 0);
-		Engine.Frame();
+		Hover(0, 0);
 		Assert.Equal(0, GameMaster1.currentScore);
 		Assert.Equal(0, GmNew5.currentScore2);
 		Assert.Equal(0, ScoreGM2.currentScore2);

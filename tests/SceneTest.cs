@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -11,16 +10,15 @@ using Xunit;
 /// </summary>
 public abstract class SceneTest
 {
+	static readonly (FieldInfo field, object value)[] fresh = typeof(GameMaster1).Assembly.GetTypes()
+		.SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(field => !field.IsLiteral && !field.IsInitOnly).Select(field => (field, field.GetValue(null))).ToArray();
+
 	protected SceneTest()
 	{
 		Engine.Reset();
-		foreach (Type type in typeof(GameMaster1).Assembly.GetTypes())
-		{
-			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!field.IsLiteral && !field.IsInitOnly)
-					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-			type.TypeInitializer?.Invoke(null, null);
-		}
+		foreach (var (field, value) in fresh)
+			field.SetValue(null, value);
 	}
 
 	protected static GameObject Thing(string name, bool trigger = false)
@@ -44,6 +42,27 @@ public abstract class SceneTest
 		Input.mouseHeld = true;
 		Engine.Frame();
 		Input.mouseHeld = false;
+	}
+
+	// A main camera 10 units in front of the origin, as in Scenes.LevelMenu1.
+	protected static void MainCamera() =>
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().transform.position = new Vector3(0, 0, -Scenes.CameraDistance);
+
+	// The mouse over a point at z = 0 for one frame.
+	protected static void Hover(float x, float y)
+	{
+		Vector2 point = Scenes.ScreenPoint(new Vector3(x, y, 0));
+		Input.mousePosition = new Vector3(point.x, point.y, 0);
+		Engine.Frame();
+	}
+
+	// Links each unset GameObject field to the scene's object of that name, made if missing.
+	protected static T Wire<T>(T script) where T : MonoBehaviour
+	{
+		foreach (FieldInfo field in typeof(T).GetFields())
+			if (field.FieldType == typeof(GameObject) && field.GetValue(script) == null)
+				field.SetValue(script, Scenes.Find(field.Name) ?? new GameObject(field.Name));
+		return script;
 	}
 
 	protected static Texture2D Picture(string name) => new Texture2D { name = name };

@@ -112,16 +112,16 @@ namespace UnityEngine
 		public Vector3 InverseTransformPoint(Vector3 point) => Quaternion.Inverse(rotation) * (point - position);
 	}
 
-	// No simulation: forces change the velocity for one physics step and nothing moves.
+	// No simulation: a force changes the velocity of this body of mass 1 for one physics step, and
+	// nothing moves.
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
 		public Vector3 centerOfMass;
 		public bool freezeRotation;
-		public float mass = 1;
 
-		public void AddRelativeForce(Vector3 force) => velocity = velocity + transform.rotation * force / mass * Time.deltaTime;
-		public void AddForceAtPosition(Vector3 force, Vector3 position) => velocity = velocity + force / mass * Time.deltaTime;
+		public void AddRelativeForce(Vector3 force) => velocity = velocity + transform.rotation * force * Time.deltaTime;
+		public void AddForceAtPosition(Vector3 force, Vector3 position) => velocity = velocity + force * Time.deltaTime;
 	}
 
 	// A box of the given size centred on its transform, for contacts and raycasts.
