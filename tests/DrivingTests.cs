@@ -144,6 +144,8 @@ public class DrivingTests : SceneTest
 		control.WheelFR = new GameObject("FR").AddComponent<WheelCollider>();
 		control.WheelBL = new GameObject("BL").AddComponent<WheelCollider>();
 		control.WheelBR = new GameObject("BR").AddComponent<WheelCollider>();
+		control.spark = new GameObject("Spark");
+		control.collisionSound = new GameObject("CrashSound");
 		body.AddComponent<LockRotate>().lockPos = 0;
 		body.AddComponent<NoDestroy>();
 		body.transform.rotation = Quaternion.Euler(30, 40, 50);
@@ -157,6 +159,9 @@ public class DrivingTests : SceneTest
 		Assert.Equal(-25, control.WheelFL.steerAngle);
 		Vector3 angles = body.transform.rotation.eulerAngles;
 		Assert.Equal(new[] { 30f, 0f, 0f }, new[] { angles.x, angles.y, angles.z });
+		Engine.Touch(body, Thing("Wall"), new Vector3(0, 0, 3));
+		Assert.Equal(3, Scenes.Find("Spark(Clone)").transform.position.z);
+		Assert.Same(body.transform, Scenes.Find("CrashSound(Clone)").transform.parent);
 
 		body.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 151);
 		Engine.Frame();

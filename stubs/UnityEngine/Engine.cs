@@ -19,7 +19,7 @@ namespace UnityEngine
 		internal static readonly List<(MonoBehaviour behaviour, string method, float at)> invokes = new List<(MonoBehaviour, string, float)>();
 		internal static string levelToLoad;
 
-		// An empty scene, empty saves and the input, time and screen of a fresh start.
+		// An empty scene, empty saves, and the input, time and listener volume of a fresh start.
 		public static void Reset()
 		{
 			scene.Clear(); starting.Clear(); dying.Clear(); invokes.Clear();
