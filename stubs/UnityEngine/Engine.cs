@@ -53,11 +53,7 @@ namespace UnityEngine
 			if (camera != null && Physics.Raycast(camera.ScreenPointToRay(Input.mousePosition), out RaycastHit hit, float.PositiveInfinity))
 				Send(hit.collider.gameObject, "OnMouseOver");
 			GUI.BeginFrame();
-			foreach (Component c in Running())
-			{
-				GUI.matrix = Matrix4x4.identity;
-				Call(c, "OnGUI");
-			}
+			Broadcast("OnGUI");
 
 			foreach (var due in invokes.Where(i => i.at <= Time.time).ToList())
 			{
@@ -111,11 +107,15 @@ namespace UnityEngine
 		static List<Component> Running() => scene.Where(go => go.active).SelectMany(go => go.components)
 			.Where(c => c is MonoBehaviour && !starting.Contains(c)).ToList();
 
+		// Each call starts with the GUI matrix reset, as each OnGUI does.
 		static void Broadcast(string message)
 		{
 			foreach (Component c in Running())
 				if (c.gameObject.active && Alive(c))
+				{
+					GUI.matrix = Matrix4x4.identity;
 					Call(c, message);
+				}
 		}
 
 		static void Send(GameObject go, string message, object argument = null)
