@@ -116,6 +116,8 @@ public class DrivingTests : SceneTest
 		Assert.Equal(1.5f, car.audio.pitch);
 		Speed(car, 45);
 		Assert.Equal(1.25f, car.audio.pitch);
+		Speed(car, 70);
+		Assert.Equal(2.5f, car.audio.pitch);
 	}
 
 	[Fact]

@@ -32,12 +32,17 @@ public class LevelTests : SceneTest
 	[Fact]
 	public void LockedDoorsAndFarDoorsLoadNothingAndMainMenuLoadsGraphics()
 	{
-		Scenes.LevelMenu1();
+		MenuLevelLock menu = Scenes.LevelMenu1();
+		menu.LevelLoad1 = "";
 		Engine.Frame();
 		Assert.True(Scenes.Find("Level1Collider").active);
 		Assert.False(Scenes.Find("Level2Collider").active);
 		ClickDoor(2);
 		Assert.Null(Application.loadedLevelName);
+		ClickDoor(1);
+		Assert.Null(Application.loadedLevelName);
+		Assert.NotNull(Scenes.Find("Level1Collider"));
+		menu.LevelLoad1 = "Level1";
 
 		Camera.main.transform.position = new Vector3(0, 0, -25);
 		ClickDoor(1);

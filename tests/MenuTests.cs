@@ -88,6 +88,7 @@ public class MenuTests : SceneTest
 
 		Press(X, Y + 35);
 		Press(X, Y + 15);
+		Assert.Contains("SFX: 6", Texts());
 		Hold(X + 25, Y + 15);
 		Assert.Equal(0.75f, options.GetComponent<AudioSource>().volume);
 		Assert.Contains("SFX: 7.5", Texts());

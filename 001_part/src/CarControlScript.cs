@@ -348,8 +348,8 @@ public class CarControlScript : MonoBehaviour {
 	public void EngineSound(){
 		int gear;
 		// gearRatio must hold ascending speed thresholds, and gear is the first one above
-		// currentSpeed.
-		for ( gear = 0; gear < gearRatio.Length; gear ++ ) {
+		// currentSpeed; past the last one the car stays in its top gear.
+		for ( gear = 0; gear < gearRatio.Length - 1; gear ++ ) {
 			if ( gearRatio[gear] > currentSpeed ) {
 				break;
 			}

@@ -59,10 +59,10 @@ namespace UnityEngine
 		// True while the left button is held inside it.
 		public static bool RepeatButton(Rect position, string text) => Draw("RepeatButton", position, text, null) && Input.held;
 
-		// The value under the held mouse, else the value given.
+		// The value under the held mouse, else the value given; a press that a button took is not its.
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
 		{
-			if (Draw("Slider", position, null, null) && Input.held)
+			if (Draw("Slider", position, null, null) && Input.held && !pressTaken)
 			{
 				float along = (Pointer().x - position.x) / position.width;
 				value = leftValue + (rightValue - leftValue) * Math.Clamp(along, 0f, 1f);

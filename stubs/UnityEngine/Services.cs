@@ -67,7 +67,12 @@ namespace UnityEngine
 		public static string loadedLevelName { get; internal set; }
 
 		// The level loads at the end of the frame.
-		public static void LoadLevel(string name) => Engine.levelToLoad = name;
+		// An empty name loads nothing.
+		public static void LoadLevel(string name)
+		{
+			if (!string.IsNullOrEmpty(name))
+				Engine.levelToLoad = name;
+		}
 
 		public static void Quit() => Engine.quit = true;
 	}
