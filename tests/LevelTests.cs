@@ -135,25 +135,19 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void TheCarAtAConeSwitchesToTheNextLoop()
+	public void OnlyTheCarAtAConeSwitchesToTheNextLoop()
 	{
 		Cone1 cone = Cone();
+		Assert.False(cone.Loop2.active);
+		Assert.False(cone.Collider2.active);
+		Engine.Touch(Thing("Fiat"), cone.gameObject, Vector3.zero);
+		Assert.True(cone.Loop1.active);
 		Assert.False(cone.Loop2.active);
 		Assert.False(cone.Collider2.active);
 		Engine.Touch(Thing("Car"), cone.gameObject, Vector3.zero);
 		Assert.False(cone.Loop1.active);
 		Assert.True(cone.Loop2.active);
 		Assert.True(cone.Collider2.active);
-	}
-
-	[Fact]
-	public void AnotherObjectAtAConeChangesNoLoop()
-	{
-		Cone1 cone = Cone();
-		Engine.Touch(Thing("Fiat"), cone.gameObject, Vector3.zero);
-		Assert.True(cone.Loop1.active);
-		Assert.False(cone.Loop2.active);
-		Assert.False(cone.Collider2.active);
 	}
 
 	[Fact]

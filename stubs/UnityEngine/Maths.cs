@@ -23,7 +23,7 @@ namespace UnityEngine
 		public static Vector3 forward => new Vector3(0, 0, 1);
 
 		public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
-		public Vector3 normalized => magnitude > 0 ? this / magnitude : zero;
+		internal Vector3 normalized => magnitude > 0 ? this / magnitude : zero;
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
@@ -44,7 +44,7 @@ namespace UnityEngine
 
 		public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
-		public static Quaternion AngleAxis(float angle, Vector3 axis)
+		internal static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			Vector3 n = axis.normalized * (float)Math.Sin(angle * Mathf.Deg2Rad / 2);
 			return new Quaternion(n.x, n.y, n.z, (float)Math.Cos(angle * Mathf.Deg2Rad / 2));
@@ -56,7 +56,7 @@ namespace UnityEngine
 
 		public static Quaternion Euler(Vector3 euler) => Euler(euler.x, euler.y, euler.z);
 
-		public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
+		internal static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
 		public Vector3 eulerAngles
 		{
@@ -136,13 +136,13 @@ namespace UnityEngine
 	{
 		public Vector3 origin, direction;
 
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
 	}
 
 	public struct RaycastHit
 	{
 		public Vector3 point;
-		public float distance;
+		internal float distance;
 		public Collider collider;
 	}
 

@@ -66,8 +66,7 @@ namespace UnityEngine
 	{
 		public static string loadedLevelName { get; internal set; }
 
-		// The level loads at the end of the frame.
-		// An empty name loads nothing.
+		// The level loads at the end of the frame; an empty name loads nothing.
 		public static void LoadLevel(string name)
 		{
 			if (!string.IsNullOrEmpty(name))
