@@ -31,7 +31,9 @@ public class MenuTests : SceneTest
 	{
 		Settings menu = MainMenu();
 		Assert.Same(menu.blueTex, menu.gStyle.normal.background);
-		Assert.Equal(new[] { "Play", "Options", "Quit", "80", "FOV: 80", "Back" }, Texts());
+		Assert.Equal(new[] { "Play", "Options", "Quit", "80", "FOV: 80" }, Texts());
+		Press(X, Y + 105);
+		Assert.DoesNotContain("Audio", Texts());
 		Hold(X, Y - 140);
 		Assert.Contains("FOV: 75", Texts());
 		Press(100, 300);
@@ -43,21 +45,21 @@ public class MenuTests : SceneTest
 		Press(370, 125);
 		Assert.Contains("Mute", Texts());
 		Press(X, Y + 55);
-		Assert.Equal(5, AudioListener.volume);
+		Assert.Equal(1, AudioListener.volume);
 		Assert.Equal("Audio", Texts()[0]);
 		Press(370, 245);
 		Assert.Equal("Play", Texts()[0]);
 
 		Press(100, 60);
 		Assert.Equal("MainMenu1", Application.loadedLevelName);
-		Assert.Equal(new[] { "loading", "75", "FOV: 75", "Back" }, Texts());
+		Assert.Equal(new[] { "loading", "75", "FOV: 75" }, Texts());
 		Press(400, 250);
 		Assert.DoesNotContain("loading", Texts());
 		Assert.DoesNotContain("Play", Texts());
 	}
 
 	[Fact]
-	public void TheSoundToggleFlipsBetweenMuteAtZeroAndVolumeFive()
+	public void TheSoundToggleFlipsBetweenMuteAtZeroAndFullVolume()
 	{
 		MainMenu();
 		Press(100, 200);
@@ -67,7 +69,7 @@ public class MenuTests : SceneTest
 		Assert.Contains("Unmute", Texts());
 		Assert.DoesNotContain("Mute", Texts());
 		Press(460, 155);
-		Assert.Equal(5, AudioListener.volume);
+		Assert.Equal(1, AudioListener.volume);
 		Assert.Contains("Mute", Texts());
 		Press(X, Y + 105);
 		Assert.Equal("Audio", Texts()[0]);

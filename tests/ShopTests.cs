@@ -23,7 +23,6 @@ public class ShopTests : SceneTest
 		pick.memoryLevel = "BestLevel";
 		pick.coinEffect = new GameObject("Sparkle").transform;
 		pick.coinSound = new AudioClip { name = "ding" };
-		AudioSource sound = level.AddComponent<AudioSource>();
 		Engine.Frame();
 		Engine.Touch(car, coin, Vector3.zero);
 		Engine.Touch(car, cash, Vector3.zero);
@@ -39,11 +38,11 @@ public class ShopTests : SceneTest
 		Assert.Equal(100, PlayerPrefs.GetInt("Best"));
 		Assert.Equal(2, GMlevel.currentLevel);
 		Assert.Equal(2, PlayerPrefs.GetInt("BestLevel"));
-		Assert.Equal("ding", sound.lastOneShot.name);
+		Assert.Equal("ding", Scenes.Find("One shot audio").GetComponent<AudioSource>().lastOneShot.name);
 		Assert.DoesNotContain(cash, Engine.scene);
 		Assert.DoesNotContain(star, Engine.scene);
 		Assert.DoesNotContain(level, Engine.scene);
-		Assert.DoesNotContain(fiat, Engine.scene);
+		Assert.Contains(fiat, Engine.scene);
 		Assert.NotNull(Scenes.Find("Sparkle(Clone)"));
 		Engine.Frames(5);
 		Assert.NotNull(Scenes.Find("Sparkle(Clone)"));
@@ -52,7 +51,7 @@ public class ShopTests : SceneTest
 	}
 
 	[Fact]
-	public void CoinsAddMoneyOnlyForTheCarButCreditForAnyCollision()
+	public void CoinsAddMoneyAndCreditOnlyForTheCar()
 	{
 		GameObject coin = Thing("Coin"), truck = Thing("Truck");
 		CoinPickUp pickup = Wire(coin.AddComponent<CoinPickUp>());
@@ -61,7 +60,7 @@ public class ShopTests : SceneTest
 		Engine.Frame();
 		Engine.Touch(Thing("Fiat"), coin, Vector3.zero);
 		Assert.Equal(0, GameMaster1.currentScore);
-		Assert.Equal(100, PlayerPrefs.GetInt("Credit"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Credit"));
 		Assert.True(pickup.Trigger3.active);
 		Engine.Touch(truck, coin, Vector3.zero);
 		Assert.False(pickup.Trigger3.active);
@@ -75,10 +74,16 @@ public class ShopTests : SceneTest
 		GameObject level = Thing("Level", true), star = Thing("Star", true), rock = Thing("Rock");
 		LevelPick pick = level.AddComponent<LevelPick>();
 		pick.memoryLevel = "BestLevel";
-		level.AddComponent<AudioSource>();
+		pick.coinEffect = new GameObject("Sparkle").transform;
 		star.AddComponent<ScoreGM>().memoryName2 = "Best";
 		Engine.Frame();
 		Engine.Touch(rock, level, Vector3.zero);
+		Engine.Frame();
+		Assert.Equal(1, GMlevel.currentLevel);
+		Assert.Contains(level, Engine.scene);
+		GameObject driver = Thing("Driver");
+		driver.tag = "Player";
+		Engine.Touch(driver, level, Vector3.zero);
 		Engine.Touch(rock, star, Vector3.zero);
 		Engine.Frame();
 		Assert.Equal(2, GMlevel.currentLevel);

@@ -26,14 +26,16 @@ public class CoinPickUp : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only an object named "Car" adds to the static scores, but the PlayerPrefs writes below run
-	/// for any collision.
+	/// Only an object named "Car" adds to the static scores and to the saved ones.
 	/// </summary>
 	public void OnCollisionEnter(Collision collision){
 		if(collision.gameObject.name == "Car"){
 			GameMaster1.currentScore +=Score;
 			GameMaster1.highScore +=Score;
 			Total = GameMaster1.currentScore + GameMaster1.highScore;
+			PlayerPrefs.SetInt(memoryName1,GameMaster1.highScore);
+			// Saved credit grows by Score each time the car touches, adding to the stored total.
+			PlayerPrefs.SetInt(memoryName2,PlayerPrefs.GetInt(memoryName2)+Score);
 		}
 		
 		// Trigger3 is hidden when either assigned car touches the coin.
@@ -41,10 +43,6 @@ public class CoinPickUp : MonoBehaviour {
 			Trigger3.active = false;
 		if(collision.gameObject == CarName1)
 			Trigger3.active = false;
-		
-		PlayerPrefs.SetInt(memoryName1,GameMaster1.highScore);
-		// Saved credit grows by Score on each collision, adding to the stored total.
-		PlayerPrefs.SetInt(memoryName2,PlayerPrefs.GetInt(memoryName2)+Score);
 		
 		// The score is added to the value remembered
 		

@@ -30,22 +30,20 @@ public class LevelPick : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        // The effect spawns and the touching object is destroyed only for the player tag or the
-        // "Fiat" name.
+        // The pickup counts, and goes, only for the player tag or the "Fiat" name.
         if (((other.transform.tag == "Player") || (other.transform.name == "Fiat")))
         {
             Transform instance = (Transform)UnityEngine.Object.Instantiate(coinEffect, base.transform.position, base.transform.rotation);
             // The spawned effect removes itself after 3 seconds.
             UnityEngine.Object.Destroy(instance.gameObject, (float)3);
-            UnityEngine.Object.Destroy(other.gameObject);
+            UnityEngine.Object.Destroy(base.gameObject);
+            GMlevel.currentLevel += levelValue;
+            // The clip plays at this spot, so it outlasts the pickup's own source.
+            AudioSource.PlayClipAtPoint(coinSound, base.transform.position);
+            // Saves only when higher, so the stored value keeps the maximum; a missing key reads as 0.
+            if ((GMlevel.currentLevel > PlayerPrefs.GetInt(memoryLevel)))
+                PlayerPrefs.SetInt(memoryLevel, GMlevel.currentLevel);
         }
-        // These steps run for any collider entering the trigger, not only the player.
-        GMlevel.currentLevel += levelValue;
-        base.audio.PlayOneShot(coinSound);
-        UnityEngine.Object.Destroy(base.gameObject);
-        // Saves only when higher, so the stored value keeps the maximum; a missing key reads as 0.
-        if ((GMlevel.currentLevel > PlayerPrefs.GetInt(memoryLevel)))
-            PlayerPrefs.SetInt(memoryLevel, GMlevel.currentLevel);
     }
 
     public virtual void Main()

@@ -66,6 +66,7 @@ public class Settings : MonoBehaviour
 
     public virtual void OnGUI()
     {
+        GUILayout.BeginVertical();
         // The loading picture stays until clicked.
         if (loadimg)
             if (GUI.Button(new Rect((float)250, (float)200, (float)300, (float)100), loadpic, gStyle))
@@ -129,14 +130,16 @@ public class Settings : MonoBehaviour
             if (mute)
                 if (GUI.Button(new Rect((float)360, (float)130, (float)200, (float)50), Audiomute, gStyle))
                 {
-                    // The listener volume is set to 5 here.
-                    AudioListener.volume = (float)5;
+                    // The listener volume goes back to full, 1.
+                    AudioListener.volume = (float)1;
                     mute = false;
                     unmute = true;
                 }
             if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 40), (float)100, (float)30), "UnMute Music"))
             {
-                AudioListener.volume = (float)5;
+                AudioListener.volume = (float)1;
+                mute = false;
+                unmute = true;
                 sound = false;
                 options = true;
             }
@@ -151,13 +154,13 @@ public class Settings : MonoBehaviour
         // whatever panel is open.
         fieldOfView = (int)GUI.HorizontalSlider(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 - 150), (float)100, (float)20), (float)fieldOfView, (float)30, (float)120);
         GUI.Label(new Rect((float)(Screen.width / 2 - 50 + 110), (float)(Screen.height / 2 - 155), (float)100, (float)30), RuntimeServices.op_Addition("FOV: ", fieldOfView));
-        // This Back button draws every frame and overlaps the sound panel's Back at the same
-        // rectangle.
-        if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 90), (float)100, (float)30), "Back"))
-        {
-            video = false;
-            options = true;
-        }
+        // The video panel's Back, at the same rectangle as the sound panel's.
+        if (video)
+            if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 90), (float)100, (float)30), "Back"))
+            {
+                video = false;
+                options = true;
+            }
     }
 
     public virtual void Main()

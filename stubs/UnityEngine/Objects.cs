@@ -180,6 +180,14 @@ namespace UnityEngine
 		public void Play() { isPlaying = true; plays++; }
 		public void PlayOneShot(AudioClip clip) { lastOneShot = clip; plays++; }
 		public void Stop() => isPlaying = false;
+
+		/// <summary>Plays the clip from a new object of its own at the point, which the stand-in keeps.</summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+		{
+			GameObject player = new GameObject("One shot audio");
+			player.transform.position = position;
+			player.AddComponent<AudioSource>().PlayOneShot(clip);
+		}
 	}
 
 	public class GUITexture : Component { }
