@@ -62,7 +62,7 @@ public class Buy2 : MonoBehaviour
 			{
 				PlayerPrefs.SetInt(memoryName2, PlayerPrefs.GetInt(memoryName2) - 15000);
 				PlayerPrefs.SetInt("BuyA1", 1);
-				Debug.Log((object)"BuyA1 = 1");
+				Debug.Log("BuyA1 = 1");
 				// The scene is reloaded after the purchase so the new flag is read again when the
 				// script loads.
 				Application.LoadLevel("Mission");
@@ -70,7 +70,7 @@ public class Buy2 : MonoBehaviour
 			else if (15000 > PlayerPrefs.GetInt(memoryName2))
 			{
 				PlayerPrefs.SetInt("BuyA1", 0);
-				Debug.Log((object)"BuyA1 = 0");
+				Debug.Log("BuyA1 = 0");
 			}
 		}
 	}

@@ -62,7 +62,7 @@ public class Buy3 : MonoBehaviour
 			{
 				PlayerPrefs.SetInt(memoryName2, PlayerPrefs.GetInt(memoryName2) - 50000);
 				PlayerPrefs.SetInt("BuyS2", 1);
-				Debug.Log((object)"BuyS2 = 1");
+				Debug.Log("BuyS2 = 1");
 				// The scene is reloaded after the purchase so the new flag is read again when the
 				// script loads.
 				Application.LoadLevel("Mission");
@@ -70,7 +70,7 @@ public class Buy3 : MonoBehaviour
 			else if (50000 > PlayerPrefs.GetInt(memoryName2))
 			{
 				PlayerPrefs.SetInt("BuyS2", 0);
-				Debug.Log((object)"BuyS2 = 0");
+				Debug.Log("BuyS2 = 0");
 			}
 		}
 	}

@@ -62,7 +62,7 @@ public class Buy5 : MonoBehaviour
 			{
 				PlayerPrefs.SetInt(memoryName2, PlayerPrefs.GetInt(memoryName2) - 30000);
 				PlayerPrefs.SetInt("BuyM2", 1);
-				Debug.Log((object)"BuyM2 = 1");
+				Debug.Log("BuyM2 = 1");
 				// The scene is reloaded after the purchase so the new flag is read again when the
 				// script loads.
 				Application.LoadLevel("Mission");
@@ -70,7 +70,7 @@ public class Buy5 : MonoBehaviour
 			else if (30000 > PlayerPrefs.GetInt(memoryName2))
 			{
 				PlayerPrefs.SetInt("BuyM2", 0);
-				Debug.Log((object)"BuyM2 = 0");
+				Debug.Log("BuyM2 = 0");
 			}
 		}
 	}

@@ -62,7 +62,7 @@ public class Buy6 : MonoBehaviour
 			{
 				PlayerPrefs.SetInt(memoryName2, PlayerPrefs.GetInt(memoryName2) - 130000);
 				PlayerPrefs.SetInt("BuyN", 1);
-				Debug.Log((object)"BuyN = 1");
+				Debug.Log("BuyN = 1");
 				// The scene is reloaded after the purchase so the new flag is read again when the
 				// script loads.
 				Application.LoadLevel("Mission");
@@ -70,7 +70,7 @@ public class Buy6 : MonoBehaviour
 			else if (130000 > PlayerPrefs.GetInt(memoryName2))
 			{
 				PlayerPrefs.SetInt("BuyN", 0);
-				Debug.Log((object)"BuyN = 0");
+				Debug.Log("BuyN = 0");
 			}
 		}
 	}

@@ -72,18 +72,18 @@ public class Buy7 : MonoBehaviour
 			{
 				PlayerPrefs.SetInt(memoryName2, PlayerPrefs.GetInt(memoryName2) - 250000);
 				PlayerPrefs.SetInt("BuyM7", 1);
-				Debug.Log((object)"BuyM7 = 1");
+				Debug.Log("BuyM7 = 1");
 				PlayerPrefs.SetInt("RacebtnM7", 2);
-				Debug.Log((object)"RacebtnM7 = 2");
+				Debug.Log("RacebtnM7 = 2");
 				// The scene is reloaded so both keys are read again when the script loads.
 				Application.LoadLevel("Mission");
 			}
 			else if (250000 > PlayerPrefs.GetInt(memoryName2))
 			{
 				PlayerPrefs.SetInt("BuyM7", 0);
-				Debug.Log((object)"BuyM7 = 0");
+				Debug.Log("BuyM7 = 0");
 				PlayerPrefs.SetInt("RacebtnM7", 0);
-				Debug.Log((object)"RacebtnM7 = 0");
+				Debug.Log("RacebtnM7 = 0");
 			}
 		}
 	}

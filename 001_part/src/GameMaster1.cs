@@ -41,7 +41,7 @@ public class GameMaster1 : MonoBehaviour
     public virtual void OnGUI()
     {
         // The Boo runtime addition turns the int into text and appends it to the label.
-        GUI.Box(new Rect((float)60, (float)20, (float)100, (float)100), RuntimeServices.op_Addition("Money:$ ", currentScore), customGuiStyle);
+        GUI.Box(new Rect(60, 20, 100, 100), RuntimeServices.op_Addition("Money:$ ", currentScore), customGuiStyle);
     }
 
     public virtual void Main()

@@ -49,7 +49,7 @@ public class Gm2 : MonoBehaviour
 	{
 		// The box is 250 by 200 pixels at screen position 530,40 and does not adjust to
 		// resolution. If the key is missing, GetInt returns 0.
-		GUI.Box(new Rect((float)530, (float)40, (float)250, (float)200), RuntimeServices.op_Addition("Total credit =$ ", (object)PlayerPrefs.GetInt(memoryName2)), customGuiStyle1);
+		GUI.Box(new Rect(530, 40, 250, 200), RuntimeServices.op_Addition("Total credit =$ ", PlayerPrefs.GetInt(memoryName2)), customGuiStyle1);
 	}
 
 	public virtual void Main()

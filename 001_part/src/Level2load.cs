@@ -19,7 +19,7 @@ public class Level2load : MonoBehaviour
     public virtual void OnCollisionEnter(Collision other)
     {
         // Only a collider object named exactly "Fiat" triggers the load.
-        if ((other.gameObject.name == "Fiat"))
+        if (other.gameObject.name == "Fiat")
             Application.LoadLevel("CompleteLevel");
     }
 

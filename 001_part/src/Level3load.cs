@@ -19,7 +19,7 @@ public class Level3load : MonoBehaviour
     public virtual void OnCollisionEnter(Collision other)
     {
         // Matches by object name, so a renamed car will not finish the level.
-        if ((other.gameObject.name == "Fiat"))
+        if (other.gameObject.name == "Fiat")
             Application.LoadLevel("CompleteLevel1");
     }
 

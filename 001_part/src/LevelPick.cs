@@ -9,7 +9,7 @@ using Boo.Lang.Runtime;
 public class LevelPick : MonoBehaviour
 {
     [NonSerialized]
-    public static int Score1 = (int)1;
+    public static int Score1 = 1;
     [NonSerialized]
     public static int highScore1;
     public string memoryLevel;
@@ -31,17 +31,17 @@ public class LevelPick : MonoBehaviour
     public virtual void OnTriggerEnter(Collider other)
     {
         // The pickup counts, and goes, only for the player tag or the "Fiat" name.
-        if (((other.transform.tag == "Player") || (other.transform.name == "Fiat")))
+        if (other.transform.tag == "Player" || other.transform.name == "Fiat")
         {
             Transform instance = (Transform)UnityEngine.Object.Instantiate(coinEffect, base.transform.position, base.transform.rotation);
             // The spawned effect removes itself after 3 seconds.
-            UnityEngine.Object.Destroy(instance.gameObject, (float)3);
+            UnityEngine.Object.Destroy(instance.gameObject, 3);
             UnityEngine.Object.Destroy(base.gameObject);
             GMlevel.currentLevel += levelValue;
             // The clip plays at this spot, so it outlasts the pickup's own source.
             AudioSource.PlayClipAtPoint(coinSound, base.transform.position);
             // Saves only when higher, so the stored value keeps the maximum; a missing key reads as 0.
-            if ((GMlevel.currentLevel > PlayerPrefs.GetInt(memoryLevel)))
+            if (GMlevel.currentLevel > PlayerPrefs.GetInt(memoryLevel))
                 PlayerPrefs.SetInt(memoryLevel, GMlevel.currentLevel);
         }
     }

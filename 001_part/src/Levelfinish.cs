@@ -35,10 +35,10 @@ public class Levelfinish : MonoBehaviour
     public virtual void OnGUI()
     {
         // An empty backing box drawn first so the two labels appear on top of it.
-        GUI.Box(new Rect((float)150, (float)2, (float)300, (float)100), " ");
-        GUI.Box(new Rect((float)200, (float)20, (float)250, (float)100), "Level completed", customGuiStyle);
+        GUI.Box(new Rect(150, 2, 300, 100), " ");
+        GUI.Box(new Rect(200, 20, 250, 100), "Level completed", customGuiStyle);
         // Reads GameMaster1.currentScore, not this class's own static Score.
-        GUI.Box(new Rect((float)200, (float)60, (float)250, (float)100), RuntimeServices.op_Addition("Your Score: ", GameMaster1.currentScore), customGuiStyle);
+        GUI.Box(new Rect(200, 60, 250, 100), RuntimeServices.op_Addition("Your Score: ", GameMaster1.currentScore), customGuiStyle);
     }
 
     public virtual void Main()

@@ -30,13 +30,13 @@ public class OnChoose : MonoBehaviour
     {
         // Hides the Buy object when the purchase flag is 1 and shows it when 0; other values leave
         // it unchanged.
-        if ((BuyStr == 1))
+        if (BuyStr == 1)
         {
             Buy.active = false;
         }
         else
         {
-            if ((BuyStr == 0))
+            if (BuyStr == 0)
                 Buy.active = true;
         }
     }
@@ -46,10 +46,10 @@ public class OnChoose : MonoBehaviour
         if (Input.GetMouseButtonDown(0))
         {
             // Requires strictly more than 800, so exactly 800 is not enough to buy.
-            if ((800 < PlayerPrefs.GetInt(memoryName2)))
+            if (800 < PlayerPrefs.GetInt(memoryName2))
             {
                 // Subtracts 800 from the saved amount, for example 1000 becomes 200.
-                PlayerPrefs.SetInt(memoryName2, (PlayerPrefs.GetInt(memoryName2) - 800));
+                PlayerPrefs.SetInt(memoryName2, PlayerPrefs.GetInt(memoryName2) - 800);
                 PlayerPrefs.SetInt("BuySaved2", 1);
                 Debug.Log("BuySaved2 = 1");
                 PlayerPrefs.SetInt("Back1", 1);
@@ -61,7 +61,7 @@ public class OnChoose : MonoBehaviour
             else
             {
                 // With exactly 800 neither branch runs, so the flag is left as it was.
-                if ((800 > PlayerPrefs.GetInt(memoryName2)))
+                if (800 > PlayerPrefs.GetInt(memoryName2))
                 {
                     PlayerPrefs.SetInt("BuySaved2", 0);
                     Debug.Log("BuySaved2 = 0");

@@ -18,8 +18,8 @@ public class Positionchange : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision other)
     {
-        if ((other.gameObject.name == "Car"))
-            other.transform.position = new Vector3((float)0, (float)2, (float)5);
+        if (other.gameObject.name == "Car")
+            other.transform.position = new Vector3(0, 2, 5);
     }
 
     public virtual void Update()

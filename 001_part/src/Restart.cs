@@ -37,7 +37,7 @@ public class Restart : MonoBehaviour
     public virtual void OnGUI()
     {
         if (loadimg)
-            if (GUI.Button(new Rect((float)250, (float)200, (float)300, (float)100), loadpic, gStyle))
+            if (GUI.Button(new Rect(250, 200, 300, 100), loadpic, gStyle))
                 loadimg = false;
         // Both boxes use the same rectangle, so the styles must offset the text to keep them
         // apart.
@@ -48,12 +48,12 @@ public class Restart : MonoBehaviour
             GUI.Box(new Rect(Screen.width / 6 - sizeX / 2, offsetY, sizeX, sizeY), RuntimeServices.op_Addition("Top Score = ", PlayerPrefs.GetInt(memoryName)), customGuiStyle1);
         }
         if (Button1)
-            if (GUI.Button(new Rect((float)200, (float)130, (float)160, (float)80), image1))
+            if (GUI.Button(new Rect(200, 130, 160, 80), image1))
             {
                 // Loadlevel is the scene name set on this component for retrying.
                 Application.LoadLevel(Loadlevel);
                 // Resets the shared money and level so the next run starts fresh.
-                GameMaster1.currentScore = (int)0;
+                GameMaster1.currentScore = 0;
                 GMlevel.currentLevel = 1;
                 Button1 = false;
                 Button2 = false;
@@ -62,10 +62,10 @@ public class Restart : MonoBehaviour
                 urscore = false;
             }
         if (Button2)
-            if (GUI.Button(new Rect((float)200, (float)220, (float)160, (float)80), image))
+            if (GUI.Button(new Rect(200, 220, 160, 80), image))
             {
                 Application.LoadLevel("MainMenu1");
-                GameMaster1.currentScore = (int)0;
+                GameMaster1.currentScore = 0;
                 GMlevel.currentLevel = 1;
                 Button1 = false;
                 Button2 = false;

@@ -37,12 +37,12 @@ public class Restart2 : MonoBehaviour
         // The loading picture stays on screen until clicked, even after a new scene starts
         // loading.
         if (loadimg)
-            if (GUI.Button(new Rect((float)250, (float)200, (float)300, (float)100), loadpic, gStyle))
+            if (GUI.Button(new Rect(250, 200, 300, 100), loadpic, gStyle))
                 loadimg = false;
         // Both buttons are hidden after either is pressed, so a second click cannot start another
         // load.
         if (Button1)
-            if (GUI.Button(new Rect((float)200, (float)130, (float)160, (float)80), image1))
+            if (GUI.Button(new Rect(200, 130, 160, 80), image1))
             {
                 Application.LoadLevel("testscene");
                 Button1 = false;
@@ -50,7 +50,7 @@ public class Restart2 : MonoBehaviour
                 loadimg = true;
             }
         if (Button2)
-            if (GUI.Button(new Rect((float)200, (float)220, (float)160, (float)80), image))
+            if (GUI.Button(new Rect(200, 220, 160, 80), image))
             {
                 Application.LoadLevel("MainMenu");
                 // Resets the shared level counter to its starting value of 1 for the next run.

@@ -28,16 +28,16 @@ public class ScoreLost : MonoBehaviour
     public virtual void Update()
     {
         if (Input.GetMouseButtonDown(0))
-            Score += (int)500;
+            Score += 500;
         // Saves only when higher, so the stored value keeps the maximum; a missing key reads as 0.
-        if ((Score > PlayerPrefs.GetInt(memoryScore)))
+        if (Score > PlayerPrefs.GetInt(memoryScore))
             PlayerPrefs.SetInt(memoryScore, Score);
     }
 
     public virtual void OnGUI()
     {
         // Centres a 100 by 50 box on screen.
-        GUI.Box(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 - 25), (float)100, (float)50), RuntimeServices.op_Addition("Score = ", Score));
+        GUI.Box(new Rect(Screen.width / 2 - 50, Screen.height / 2 - 25, 100, 50), RuntimeServices.op_Addition("Score = ", Score));
         GUI.Box(new Rect(Screen.width / 6 - sizeX / 2, offsetY, sizeX, sizeY), RuntimeServices.op_Addition("High Score = ", PlayerPrefs.GetInt(memoryScore)));
     }
 

@@ -69,13 +69,13 @@ public class Settings : MonoBehaviour
         GUILayout.BeginVertical();
         // The loading picture stays until clicked.
         if (loadimg)
-            if (GUI.Button(new Rect((float)250, (float)200, (float)300, (float)100), loadpic, gStyle))
+            if (GUI.Button(new Rect(250, 200, 300, 100), loadpic, gStyle))
                 loadimg = false;
         if (menu)
         {
             // After play is pressed, every menu button is hidden so the load cannot start twice.
             if (Button1)
-                if (GUI.Button(new Rect((float)50, (float)30, (float)300, (float)140), image, ButtonGUI))
+                if (GUI.Button(new Rect(50, 30, 300, 140), image, ButtonGUI))
                 {
                     Application.LoadLevel("MainMenu1");
                     Button1 = false;
@@ -87,30 +87,30 @@ public class Settings : MonoBehaviour
                     loadimg = true;
                 }
             if (Button2)
-                if (GUI.Button(new Rect((float)50, (float)130, (float)300, (float)140), image1, ButtonGUI))
+                if (GUI.Button(new Rect(50, 130, 300, 140), image1, ButtonGUI))
                 {
                     // Opening options also sets the global volume to 0.
-                    AudioListener.volume = (float)0;
+                    AudioListener.volume = 0;
                     menu = false;
                     options = true;
                 }
             if (Button3)
-                if (GUI.Button(new Rect((float)50, (float)230, (float)300, (float)140), image2, ButtonGUI))
+                if (GUI.Button(new Rect(50, 230, 300, 140), image2, ButtonGUI))
                     Application.Quit();
         }
         if (options)
         {
             // Options, sound and menu flags are switched so only one panel draws at a time.
-            if (GUI.Button(new Rect((float)300, (float)100, (float)140, (float)50), Audioimg))
+            if (GUI.Button(new Rect(300, 100, 140, 50), Audioimg))
             {
                 options = false;
                 sound = true;
             }
             // This button has no effect when pressed.
-            if (GUI.Button(new Rect((float)300, (float)155, (float)140, (float)50), Videoimg))
+            if (GUI.Button(new Rect(300, 155, 140, 50), Videoimg))
             {
             }
-            if (GUI.Button(new Rect((float)300, (float)220, (float)140, (float)50), "Back"))
+            if (GUI.Button(new Rect(300, 220, 140, 50), "Back"))
             {
                 options = false;
                 menu = true;
@@ -121,29 +121,29 @@ public class Settings : MonoBehaviour
             // unmute and mute are flipped together, so exactly one toggle button shows in the same
             // place.
             if (unmute)
-                if (GUI.Button(new Rect((float)360, (float)130, (float)200, (float)50), Audiounmute, gStyle))
+                if (GUI.Button(new Rect(360, 130, 200, 50), Audiounmute, gStyle))
                 {
-                    AudioListener.volume = (float)0;
+                    AudioListener.volume = 0;
                     unmute = false;
                     mute = true;
                 }
             if (mute)
-                if (GUI.Button(new Rect((float)360, (float)130, (float)200, (float)50), Audiomute, gStyle))
+                if (GUI.Button(new Rect(360, 130, 200, 50), Audiomute, gStyle))
                 {
                     // The listener volume goes back to full, 1.
-                    AudioListener.volume = (float)1;
+                    AudioListener.volume = 1;
                     mute = false;
                     unmute = true;
                 }
-            if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 40), (float)100, (float)30), "UnMute Music"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 40, 100, 30), "UnMute Music"))
             {
-                AudioListener.volume = (float)1;
+                AudioListener.volume = 1;
                 mute = false;
                 unmute = true;
                 sound = false;
                 options = true;
             }
-            if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 90), (float)100, (float)30), "Back"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 90, 100, 30), "Back"))
             {
                 sound = false;
                 options = true;
@@ -152,11 +152,11 @@ public class Settings : MonoBehaviour
         GUILayout.EndVertical();
         // The slider runs from 30 to 120 and is truncated to whole degrees; it draws every frame
         // whatever panel is open.
-        fieldOfView = (int)GUI.HorizontalSlider(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 - 150), (float)100, (float)20), (float)fieldOfView, (float)30, (float)120);
-        GUI.Label(new Rect((float)(Screen.width / 2 - 50 + 110), (float)(Screen.height / 2 - 155), (float)100, (float)30), RuntimeServices.op_Addition("FOV: ", fieldOfView));
+        fieldOfView = (int)GUI.HorizontalSlider(new Rect(Screen.width / 2 - 50, Screen.height / 2 - 150, 100, 20), fieldOfView, 30, 120);
+        GUI.Label(new Rect(Screen.width / 2 - 50 + 110, Screen.height / 2 - 155, 100, 30), RuntimeServices.op_Addition("FOV: ", fieldOfView));
         // The video panel's Back, at the same rectangle as the sound panel's.
         if (video)
-            if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 90), (float)100, (float)30), "Back"))
+            if (GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 90, 100, 30), "Back"))
             {
                 video = false;
                 options = true;

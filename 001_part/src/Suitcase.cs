@@ -11,7 +11,7 @@ public class Suitcase : MonoBehaviour
      public virtual void OnCollisionEnter(Collision other)
     {
         // Only a collision with an object named exactly "Suitcase2" triggers the menu load.
-        if (((UnityEngine.Object) other.gameObject).name == "Suitcase2")
+        if (other.gameObject.name == "Suitcase2")
         {
             Application.LoadLevel("MainMenu1");
         }

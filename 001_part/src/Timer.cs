@@ -34,8 +34,8 @@ public class Timer : MonoBehaviour
      public virtual void OnGUI()
     {
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1f*Screen.width/X, 1f* Screen.height/Y, 1f));
-        GUI.Box(new Rect((float) 140, (float) (30), (float) 50, (float) 20), string.Empty + timer.ToString("0"), gStyle1);
-        if (text1 && GUI.Button(new Rect((float) (700), (float) (500), (float) 450, (float) 175), image, gStyle))
+        GUI.Box(new Rect(140, 30, 50, 20), timer.ToString("0"), gStyle1);
+        if (text1 && GUI.Button(new Rect(700, 500, 450, 175), image, gStyle))
             text1 = false;
     }
 

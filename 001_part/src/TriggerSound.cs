@@ -12,8 +12,8 @@ public class TriggerSound : MonoBehaviour
     {
         // Either the tag or the name "Player" is enough, so a player object that lacks the tag
         // still fires the sound.
-        if (((Component)(otherObj.transform)).tag == "Player" ||
-            ((UnityEngine.Object) (otherObj.transform)).name == "Player")
+        if (otherObj.transform.tag == "Player" ||
+            otherObj.transform.name == "Player")
         {
             audio.Play();
         }

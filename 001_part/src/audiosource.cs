@@ -14,7 +14,7 @@ public class audiosource : MonoBehaviour
     {
         // Polls Settings1 every frame so volume changes apply at once. optionsObj must carry that
         // component.
-        this.audio.volume = (((Settings1)(optionsObj.GetComponent(typeof(Settings1)))).sfxVol);
+        this.audio.volume = ((Settings1)optionsObj.GetComponent(typeof(Settings1))).sfxVol;
     }
 
     public virtual void Main()

@@ -35,11 +35,11 @@ public class restart3 : MonoBehaviour
     {
         // The loading picture is drawn first and is dismissed only by clicking it.
         if (loadimg)
-            if (GUI.Button(new Rect((float)250, (float)200, (float)300, (float)100), loadpic, gStyle))
+            if (GUI.Button(new Rect(250, 200, 300, 100), loadpic, gStyle))
                 loadimg = false;
         // Clearing Button1 and Button2 prevents a repeated load from a second click.
         if (Button1)
-            if (GUI.Button(new Rect((float)200, (float)130, (float)160, (float)80), image1))
+            if (GUI.Button(new Rect(200, 130, 160, 80), image1))
             {
                 Application.LoadLevel("icelevel");
                 Button1 = false;
@@ -47,7 +47,7 @@ public class restart3 : MonoBehaviour
                 loadimg = true;
             }
         if (Button2)
-            if (GUI.Button(new Rect((float)200, (float)220, (float)160, (float)80), image))
+            if (GUI.Button(new Rect(200, 220, 160, 80), image))
             {
                 Application.LoadLevel("MainMenu");
                 // The main-menu route resets the shared level counter to 1.
