@@ -173,14 +173,12 @@ public class CarControlScript : MonoBehaviour {
 		
 		
 		// Only the y angle is replaced, so the roll about x from Rotate above is kept.
-		var yQuaternion1 = WheelFL.steerAngle - WheelFLTrans.localEulerAngles.z;
 		var yEuler1 = WheelFLTrans.localEulerAngles;
-		yEuler1.y = yQuaternion1;
+		yEuler1.y = WheelFL.steerAngle - WheelFLTrans.localEulerAngles.z;
 		WheelFLTrans.localEulerAngles = yEuler1;
 		
-		var yQuaternion = WheelFR.steerAngle - WheelFRTrans.localEulerAngles.z;
 		var yEuler = WheelFRTrans.localEulerAngles;
-		yEuler.y = yQuaternion;
+		yEuler.y = WheelFR.steerAngle - WheelFRTrans.localEulerAngles.z;
 		WheelFRTrans.localEulerAngles = yEuler;
 		
 		// Runs after currentSpeed is updated so lights and engine pitch use this frame's speed.
