@@ -46,12 +46,12 @@ public void FixedUpdate()
 		// Spawns one spark and one sound object per contact, and parents the sound to the car so
 		// it moves with it.
 		if (other.transform != transform && other.contacts.Length != 0 ) {
-			for (int _cp = 0; _cp < other.contacts.Length; _cp++) {
-				ContactPoint curContact = other.contacts[_cp];
+			for (int i = 0; i < other.contacts.Length; i++) {
+				ContactPoint curContact = other.contacts[i];
 				
 				Instantiate (spark, curContact.point, Quaternion.identity);
-				GameObject SParticles = Instantiate (collisionSound, curContact.point, Quaternion.identity) as GameObject;
-				SParticles.transform.parent = this.transform;
+				GameObject soundObject = Instantiate (collisionSound, curContact.point, Quaternion.identity) as GameObject;
+				soundObject.transform.parent = this.transform;
 			}
 		}
 	}

@@ -72,7 +72,7 @@ public class OnChoose : MonoBehaviour
 
     public virtual void Main()
     {
-        // Main is not a Unity message, so this reads the flag only when called explicitly.
+        // Main runs when the script loads, so the flag is read once per scene.
         BuyStr = PlayerPrefs.GetInt("BuySaved2");
     }
 }
