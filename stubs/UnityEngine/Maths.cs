@@ -40,7 +40,7 @@ namespace UnityEngine
 	{
 		public float x, y, z, w;
 
-		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+		internal Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
 		public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
@@ -53,8 +53,6 @@ namespace UnityEngine
 		// The engine turns about z first, then x, then y.
 		public static Quaternion Euler(float x, float y, float z) =>
 			AngleAxis(y, Vector3.up) * AngleAxis(x, new Vector3(1, 0, 0)) * AngleAxis(z, Vector3.forward);
-
-		public static Quaternion Euler(Vector3 euler) => Euler(euler.x, euler.y, euler.z);
 
 		internal static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
@@ -134,9 +132,9 @@ namespace UnityEngine
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
+		internal Vector3 origin, direction;
 
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
+		internal Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
 	}
 
 	public struct RaycastHit

@@ -104,7 +104,7 @@ namespace UnityEngine
 		public Quaternion rotation = Quaternion.identity;
 		public Transform parent;
 
-		public Vector3 localEulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+		public Vector3 localEulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value.x, value.y, value.z); }
 		public Vector3 up => rotation * Vector3.up;
 
 		public void Rotate(float xAngle, float yAngle, float zAngle) => rotation = rotation * Quaternion.Euler(xAngle, yAngle, zAngle);

@@ -79,7 +79,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime = 0.02f;
-		public static float time { get; internal set; }
+		internal static float time { get; set; }
 	}
 
 	public enum ScreenOrientation { Landscape, LandscapeLeft }
